@@ -18,11 +18,7 @@ public class SimpleUDTHandler : MonoBehaviour, IUserDefinedTargetEventHandler
     ImageTargetBuilder.FrameQuality mFrameQuality = ImageTargetBuilder.FrameQuality.FRAME_QUALITY_NONE;
     
     
-    /// <summary>
-    /// Starts true, so the timers run even before Augment! is pressed; the button only sets it true
-    /// again.
-    /// </summary>
-    public bool Unlocker = true;
+    public bool Unlocker = false;
     void Start () 
     {
         mTargetBuildingBehaviour = GetComponent<UserDefinedTargetBuildingBehaviour>();

@@ -28,10 +28,15 @@ public abstract class Game : IDisposable
 
     protected static T Get<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
 
-    /// <summary>From the loading scene into an AR level, with its target built and the scene on it.</summary>
-    protected static void Augment(string modeChoice = "press GameModeChosen")
+    /// <summary>From the loading scene, through the menu commands, into the chosen AR level, with its
+    /// target built and the scene put on it (gravity cleared first, so that what it sets shows).</summary>
+    protected static void Augment(params string[] menu)
     {
-        Run("wait 0.2", modeChoice, "quality MEDIUM", "gui Augment!", "wait 1.5");
+        Run("wait 0.2");
+        Run(menu);
+        Run("press GameModeChosen");
+        Physics.gravity = Vector3.zero;
+        Run("quality MEDIUM", "gui Augment!", "wait 1.5");
     }
 
     protected static void AssertNear(float x, float y, float z, Vector3 v)
