@@ -60,8 +60,8 @@ public static class Host
             case "gui":
                 Engine.Click = rest;
                 Engine.Frame();
+                said = Engine.Click == null ? "clicked " + rest : "no button " + rest + " on screen";
                 Engine.Click = null;
-                said = Engine.Drawn.Contains("[" + rest + "]") ? "clicked " + rest : "no button " + rest + " on screen";
                 break;
             case "quality":
                 ImageTargetBuilder.CameraQuality = (ImageTargetBuilder.FrameQuality)Enum.Parse(typeof(ImageTargetBuilder.FrameQuality), "FRAME_QUALITY_" + rest.ToUpperInvariant());

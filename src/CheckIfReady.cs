@@ -121,7 +121,7 @@ public class CheckIfReady : MonoBehaviour
 
                     GameObject.Find("OmniData").GetComponent<OmniData>().SceneNumber = 1;
 
-                    Application.LoadLevel("WhatIsPhysics");
+                    Application.LoadLevel("SandwichSim");
 
                     
 

@@ -42,6 +42,8 @@ public class NormModeManager : MonoBehaviour {
 		// ends this branch runs on every frame that follows.
 		EndGame = GameObject.Find ("Verifier").GetComponent<Verfier> ().EndGame; // get endgame stat from Verifier
 
+		TopScore = GameObject.Find ("OmniData").GetComponent<OmniData> ().NormModeTopScore; // the saved best, for CheckForHighScore
+
 
 		if (EndGame) { // if end game is true
 			if(EndGetTime){

@@ -73,7 +73,9 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, GUIStyle style)
         {
             Engine.Drawn.Add("[" + text + "]");
-            return Engine.Click == text;
+            if (Engine.Click != text) return false;
+            Engine.Click = null;
+            return true;
         }
 
         public static void Label(Rect position, string text, GUIStyle style)
