@@ -108,9 +108,9 @@ namespace Vuforia
 
     public class ImageTargetBehaviour : MonoBehaviour
     {
-        public Vector2 Size = new Vector2(1, 1);
+        Vector2 mSize = new Vector2(1, 1);
 
-        public Vector2 GetSize() { return Size; }
+        public Vector2 GetSize() { return mSize; }
     }
 
     public class BackgroundPlaneAbstractBehaviour : MonoBehaviour { }
