@@ -44,6 +44,7 @@ public static class Host
     /// <summary>Runs one command line and returns what it prints.</summary>
     public static string Run(string line)
     {
+        line = line.Split('#')[0];
         string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return "";
         string rest = line.Trim().Substring(words[0].Length).Trim();
@@ -51,7 +52,9 @@ public static class Host
         switch (words[0])
         {
             case "wait":
-                Wait(float.Parse(rest, CultureInfo.InvariantCulture));
+                float seconds;
+                if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) { said = Help; break; }
+                Wait(seconds);
                 said = "waited " + rest + " s";
                 break;
             case "press":
@@ -64,7 +67,9 @@ public static class Host
                 Engine.Click = null;
                 break;
             case "quality":
-                ImageTargetBuilder.CameraQuality = (ImageTargetBuilder.FrameQuality)Enum.Parse(typeof(ImageTargetBuilder.FrameQuality), "FRAME_QUALITY_" + rest.ToUpperInvariant());
+                ImageTargetBuilder.FrameQuality quality;
+                if (!Enum.TryParse("FRAME_QUALITY_" + rest.ToUpperInvariant(), out quality)) { said = Help; break; }
+                ImageTargetBuilder.CameraQuality = quality;
                 Engine.Frame();
                 said = "frame quality " + ImageTargetBuilder.CameraQuality;
                 break;
@@ -78,7 +83,9 @@ public static class Host
                 said = "tapped " + rest;
                 break;
             case "drag":
-                if (words.Length != 4) { said = Help; break; }
+                float dx, dy;
+                if (words.Length != 4 || !float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dx)
+                    || !float.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out dy)) { said = Help; break; }
                 said = Aim(words[1]);
                 if (said != null) break;
                 Vector3 start = Engine.Pointer;
@@ -86,7 +93,7 @@ public static class Host
                 Engine.Frame();
                 for (int step = 1; step <= 4; step++)
                 {
-                    Engine.Pointer = start + new Vector3(float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture), 0) * (step / 4f);
+                    Engine.Pointer = start + new Vector3(dx, dy, 0) * (step / 4f);
                     Engine.Frame();
                 }
                 Engine.Fire1 = false;
