@@ -86,6 +86,7 @@ public class AndroidSwipe : MonoBehaviour
         {
 
             TestBool = false;
+            Core.GetComponent<Rigidbody>().useGravity = false;
 
         }
 
@@ -228,12 +229,14 @@ public class AndroidSwipe : MonoBehaviour
     {
 
         // Seeds the drag sums from the pickup point so the next write to localPosition starts from
-        // there; note the divisions in Update are applied to these values too.
-        high2 = (float)GameObject.Find("PickupPoint").transform.localPosition.x;
+        // there; scaled up by the divisor that Update applies in this scene.
+        float Divisor = SceneNumber == 4 ? 65 : 30;
+
+        high2 = (float)GameObject.Find("PickupPoint").transform.localPosition.x * Divisor;
 
         PosY = (float)2;
 
-        high = (float)GameObject.Find("PickupPoint").transform.localPosition.z;
+        high = (float)GameObject.Find("PickupPoint").transform.localPosition.z * Divisor;
 
 
 

@@ -21,12 +21,12 @@ public class GameTimer : MonoBehaviour {
 			if(TimerLock == true)
 			{
 				Seconds += Time.deltaTime;
-				// The rollover starts at 60 and resets to 0, so the display runs from 0.0 through
-				// just over 60 before the minute ticks.
+				// The rollover starts at 60 and carries the overshoot over, so the display runs from
+				// 0.0 through just over 60 before the minute ticks.
 				if(Seconds > 60)
 				{
 					Minutes++;
-					Seconds = 0;
+					Seconds -= 60;
 				}
 
 				GameObject.Find("GUITimer").GetComponent<UnityEngine.UI.Text>().text = Minutes + ":" + Seconds.ToString("F1");

@@ -325,7 +325,7 @@ public class SandwichList : MonoBehaviour {
                     Verifier.GetComponent<Verfier>().ColName2 = Item2;
                     Verifier.GetComponent<Verfier>().ColName3 = Item3;
                     Verifier.GetComponent<Verfier>().ColName4 = Item4;
-                    GameObject.Find("SandwichStatus").GetComponent<Text>().text = "Chesese + Tomato + 2 brown bread slices";
+                    GameObject.Find("SandwichStatus").GetComponent<Text>().text = "Cheese + Tomato + 2 brown bread slices";
                     break;
                 case 24:
                     //BreadBaconCheese;

@@ -25,7 +25,7 @@ public class Timer : MonoBehaviour {
 		myButtonStyle.fontSize = 40;
 		// Screen.width - Screen.width / 2 places the label's left edge at mid-screen; it is 1/6
 		// wide and 1/8 high.
-		GUI.Label(new Rect(Screen.width-Screen.width / 2, 0 , Screen.width / 6, Screen.height / 8), "" + Seconds.ToString("F2") , myButtonStyle);
+		GUI.Label(new Rect(Screen.width-Screen.width / 2, 0 , Screen.width / 6, Screen.height / 8), Minutes + ":" + Seconds.ToString("F2") , myButtonStyle);
 		
 	}
 
@@ -41,14 +41,14 @@ public class Timer : MonoBehaviour {
 
 		if(AugLock == true)
 		{
-			// Counts up only while the builder's Unlocker flag is true; seconds reset to 0 after
-			// passing 60.
+			// Counts up only while the builder's Unlocker flag is true; seconds carry over into
+			// minutes after passing 60.
 			Seconds += Time.deltaTime;
 		
 			if(Seconds > 60)
 			{ 
 				Minutes += 1;
-				Seconds = 0;
+				Seconds -= 60;
 			}
 		}
 

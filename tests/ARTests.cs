@@ -59,10 +59,13 @@ public class ARTests : Game
         Run("tap " + item);
         Assert.Equal("BlankObj", interaction.CurrentObj.name);
 
+        GameObject.Find("PickupPoint").transform.localPosition = new Vector3(1, 0, -1);
         Run("tap " + begin, "tap " + item);
         Assert.Same(interaction.ItemList[slot], interaction.CurrentObj);
+        AssertNear(1, height, -1, GameObject.Find(item).transform.localPosition);
         Run("drag " + item + " 30 -15", "wait 0.5");
-        AssertNear(-60 / divisor, height, 30 / divisor, GameObject.Find(item).transform.localPosition);
+        AssertNear(1 - 60 / divisor, height, -1 + 30 / divisor, GameObject.Find(item).transform.localPosition);
+        Assert.False(GameObject.Find(item).GetComponent<Rigidbody>().useGravity);
         AssertNoErrors();
     }
 

@@ -100,10 +100,14 @@ public class RoundTests : Game
     public void ClockLabelCountsOnceTheLockIsOpen()
     {
         Run("wait 0.2", "press GameModeChosen", "wait 1");
-        Assert.Contains("0.00", Engine.Drawn);
+        Assert.Contains("0:0.00", Engine.Drawn);
         Run("quality HIGH", "gui Augment!", "wait 1");
         Timer clock = Get<Timer>("Clock");
         Assert.InRange(clock.Seconds, 0.99f, 1.05f);
-        Assert.Contains(clock.Seconds.ToString("F2"), Engine.Drawn);
+        Assert.Contains("0:" + clock.Seconds.ToString("F2"), Engine.Drawn);
+
+        clock.Seconds = 59.99f;
+        Run("wait 0.04");
+        Assert.Contains("1:0.03", Engine.Drawn);
     }
 }

@@ -49,7 +49,7 @@ public class RuleTests : Game
         timer.TimerLock = true;
         Run("wait 0.04");
         Assert.Equal(1, timer.Minutes);
-        Assert.InRange(timer.Seconds, 0, 0.03f);
+        Assert.Equal(0.03f, timer.Seconds, 3);
 
         timer.TimerLock = false;
         timer.Minutes = 1;
