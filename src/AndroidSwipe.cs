@@ -232,11 +232,11 @@ public class AndroidSwipe : MonoBehaviour
         // there; scaled up by the divisor that Update applies in this scene.
         float Divisor = SceneNumber == 4 ? 65 : 30;
 
-        high2 = (float)GameObject.Find("PickupPoint").transform.localPosition.x * Divisor;
+        high2 = GameObject.Find("PickupPoint").transform.localPosition.x * Divisor;
 
-        PosY = (float)2;
+        PosY = 2;
 
-        high = (float)GameObject.Find("PickupPoint").transform.localPosition.z * Divisor;
+        high = GameObject.Find("PickupPoint").transform.localPosition.z * Divisor;
 
 
 

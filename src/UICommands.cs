@@ -170,12 +170,12 @@ public class UICommands : MonoBehaviour {
 	/// </summary>
 	public void Orientation1()
 	{
-		(GameObject.Find ("OmniData") as GameObject).GetComponent<OmniData> ().AugOrientantion = 1;
+		GameObject.Find ("OmniData").GetComponent<OmniData> ().AugOrientantion = 1;
 	}
 
 	public void Orientation2()
 	{
-		(GameObject.Find ("OmniData") as GameObject).GetComponent<OmniData> ().AugOrientantion = 2;
+		GameObject.Find ("OmniData").GetComponent<OmniData> ().AugOrientantion = 2;
 	}
 
 	public void Tutorial()
